@@ -900,7 +900,7 @@ namespace BradeVel.Drivers.MOD_SLAV
 			if(m_api == null) return	null;
 
 			String	strValue = null;
-			m_api.GetDefaultProperty(strPropertyName, ref strValue);
+			m_api.GetDefaultProperty(strPropertyName, out strValue);
 
 			return	strValue;
 		}
