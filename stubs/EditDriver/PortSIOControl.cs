@@ -8,7 +8,6 @@ namespace BradeVel.BaseClasses.EditDriver
 {
 	public class PortSIOControl : DriverControl
 	{
-		private const int RowHeight = 28;
 		private int m_nRow;
 
 		public PortSIOControl()
@@ -22,35 +21,17 @@ namespace BradeVel.BaseClasses.EditDriver
 			AddRadios("[sio],parity", "Parity", new[] { "rdParityNone", "None", "rdParityEven", "Even", "rdParityOdd", "Odd" });
 			AddRadios("[sio],stop", "Stop bits", new[] { "rdStop1", "1", "rdStop2", "2" });
 			AddRadios("[sio],flow", "Flow control", new[] { "rdFlowNone", "None", "rdFlowEr", "ER (DTR)", "rdFlowXONXOFF", "XON/XOFF" });
-			AddRow(null, "Timeout", "lbTimeout", Spin("udTimeout", 1, 255), "lbTimeout1", "s");
-			AddRow(null, "Station", "lbStation", Spin("udStation", 0, 255), null, null);
-			AddRow("[sio],txwait", "Send delay", "lbTxWait", Spin("udTxWait", 0, 255), "lbTxWait1", "ms");
-			AddRow(null, "Retries", "lbRetry", Spin("udRetry", 0, 255), null, null);
-
-			Button bnDefault = new Button();
-			bnDefault.Name = "bnDefault";
-			bnDefault.Text = "Default";
-			bnDefault.Size = new Size(90, 26);
-			bnDefault.Location = new Point(470 - bnDefault.Width, m_nRow * RowHeight + 8);
-			bnDefault.Click += delegate { EventDefault(); };
-			Controls.Add(bnDefault);
-			Size = new Size(470, bnDefault.Bottom + 8);
+			AddRow(null, "Timeout", "lbTimeout", PageLayout.NewSpin("udTimeout", 1, 255), "lbTimeout1", "s");
+			AddRow(null, "Station", "lbStation", PageLayout.NewSpin("udStation", 0, 255), null, null);
+			AddRow("[sio],txwait", "Send delay", "lbTxWait", PageLayout.NewSpin("udTxWait", 0, 255), "lbTxWait1", "ms");
+			AddRow(null, "Retries", "lbRetry", PageLayout.NewSpin("udRetry", 0, 255), null, null);
+			PageLayout.AddDefaultButton(this, m_nRow, 470);
 		}
 
 		/// <summary>Called by a driver once it has laid out its own controls; this replacement has
 		/// no further settings to prepare.</summary>
 		public void InitializeVccSetting()
 		{
-		}
-
-		private static NumericUpDown Spin(string strName, int nMin, int nMax)
-		{
-			NumericUpDown spin = new NumericUpDown();
-			spin.Name = strName;
-			spin.Minimum = nMin;
-			spin.Maximum = nMax;
-			spin.Width = 70;
-			return spin;
 		}
 
 		/// <summary>A row of radios in a panel of their own, so that they exclude each other only
@@ -73,24 +54,7 @@ namespace BradeVel.BaseClasses.EditDriver
 
 		private void AddRow(string strKey, string strTitle, string strLabel, Control ctl, string strUnitName, string strUnit)
 		{
-			int y = m_nRow++ * RowHeight + 8;
-			Label label = new Label();
-			label.Name = strLabel;
-			label.Text = strTitle;
-			label.Location = new Point(8, y + 4);
-			label.Size = new Size(110, 20);
-			Controls.Add(label);
-			ctl.Location = new Point(120, y);
-			Controls.Add(ctl);
-			if (strUnitName != null)
-			{
-				Label unit = new Label();
-				unit.Name = strUnitName;
-				unit.Text = strUnit;
-				unit.Location = new Point(ctl.Right + 6, y + 4);
-				unit.Size = new Size(40, 20);
-				Controls.Add(unit);
-			}
+			PageLayout.AddRow(this, m_nRow++, strLabel, strTitle, ctl, 120, strUnitName, strUnit);
 			if (strKey != null) m_TitleTbl[strKey] = strTitle;
 		}
 	}
