@@ -467,7 +467,11 @@ namespace BradeVel.Drivers.MOD_SLAV
             // and decTxWaitValue must follow it.
             decTxWaitValue = udTxWait_L.Value;
 
+			// Loading the stored delay is the program's own write, not a manual edit; a change after
+			// it counts as one again.
+			bchTxWaitDef_ctl = false;
 			DDX_Text(bSave, udTxWait_L, "[sio],txwait");
+			bchTxWaitDef_ctl = true;
 
             decTxWaitValue = udTxWait_L.Value;
 		}
