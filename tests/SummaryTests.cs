@@ -18,6 +18,16 @@ namespace BradeVel.Drivers.MOD_SLAV.Tests
 		}
 
 		[Fact]
+		public void AfterTheSerialPageTheStationSummaryHoldsTheOneToOneLineOnce()
+		{
+			DriverProperty driver = new DriverProperty();
+			driver.DriverAPIs(1)["[node],1To1Connect"] = "1";
+			driver.NewGUI(1, "guiportsio");
+			var summary = (IEnumerable<KeyValuePair<string, string>>)driver.GetPropertySummary(1, "[node,summary]");
+			Assert.Single(summary, line => line.Equals(new KeyValuePair<string, string>("1:1 connection", "ON")));
+		}
+
+		[Fact]
 		public void AnUnknownKeyGivesNoSummary()
 		{
 			Assert.Null(new DriverProperty().GetPropertySummary(1, "[x,summary]"));

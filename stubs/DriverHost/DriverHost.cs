@@ -1,7 +1,8 @@
 // Stands in for the host HMI editor. It loads MOD_SLAV.dll from its own folder as the host loads a
 // driver, keeps the driver's property store in driver.ini in the working directory and:
 //   DriverHost GROUP...      shows one page per group as tabs; OK saves, Cancel stores nothing
-//   DriverHost summary KEY   prints the summary lines of KEY
+//   DriverHost summary KEY...  prints the summary lines of each KEY, asked of one driver in turn
+//   DriverHost inquiry KEY   prints InQuiry(DriverID, KEY)
 //   DriverHost name          prints the driver's name and its maker's name
 using System;
 using System.Collections.Generic;
@@ -32,15 +33,26 @@ static class DriverHost
 			Console.WriteLine(driver.GetPropertyMakerName(DriverID));
 			return 0;
 		}
-		if (args.Length == 2 && args[0] == "summary")
+		if (args.Length >= 2 && args[0] == "summary")
 		{
-			var summary = driver.GetPropertySummary(DriverID, args[1]) as IEnumerable<KeyValuePair<string, string>>;
-			if (summary == null)
+			int exit = 0;
+			foreach (string key in args.Skip(1))
 			{
-				Console.WriteLine("no summary for " + args[1]);
-				return 1;
+				var summary = driver.GetPropertySummary(DriverID, key) as IEnumerable<KeyValuePair<string, string>>;
+				if (summary == null)
+				{
+					Console.WriteLine("no summary for " + key);
+					exit = 1;
+					continue;
+				}
+				Console.WriteLine(key);
+				foreach (var line in summary) Console.WriteLine(line.Key + ": " + line.Value);
 			}
-			foreach (var line in summary) Console.WriteLine(line.Key + ": " + line.Value);
+			return exit;
+		}
+		if (args.Length == 2 && args[0] == "inquiry")
+		{
+			Console.WriteLine(driver.InQuiry(DriverID, args[1]));
 			return 0;
 		}
 

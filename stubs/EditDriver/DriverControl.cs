@@ -52,9 +52,13 @@ namespace BradeVel.BaseClasses.EditDriver
 			return new List<KeyValuePair<string, string>>(m_Summary);
 		}
 
+		/// <summary>One line per title: a later value for a title takes the place of the earlier one.</summary>
 		protected void AddSummary(string strTitle, string strValue)
 		{
-			m_Summary.Add(new KeyValuePair<string, string>(strTitle, strValue));
+			KeyValuePair<string, string> line = new KeyValuePair<string, string>(strTitle, strValue);
+			int index = m_Summary.FindIndex(l => l.Key == strTitle);
+			if (index < 0) m_Summary.Add(line);
+			else m_Summary[index] = line;
 		}
 
 		public Control ControlGet(string strName)
