@@ -82,13 +82,21 @@ namespace BradeVel.BaseClasses.EditDriver
 		private string LoadValue(Control ctl, string strKey)
 		{
 			m_Event[ctl] = strKey;
-			if (m_api[strKey] == null)
-			{
-				string strDefault;
-				m_api.GetDefaultProperty(strKey, out strDefault);
-				m_api[strKey] = strDefault;
-			}
+			if (m_api[strKey] == null) SetDefault(strKey);
 			return m_api[strKey] == null ? null : m_api[strKey].ToString();
+		}
+
+		private void SetDefault(string strKey)
+		{
+			string strDefault;
+			m_api.GetDefaultProperty(strKey, out strDefault);
+			m_api[strKey] = strDefault;
+		}
+
+		/// <summary>Whether text is a number within the spin's range, given in value.</summary>
+		private static bool InRange(NumericUpDown spin, string strText, out decimal value)
+		{
+			return decimal.TryParse(strText, out value) && spin.Minimum <= value && value <= spin.Maximum;
 		}
 
 		private void AddLoadSummary(string strKey, string strValue)
@@ -110,7 +118,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			ctl.Text = strValue;
 			NumericUpDown spin = ctl as NumericUpDown;
 			decimal value;
-			if (spin != null && decimal.TryParse(strValue, out value) && spin.Minimum <= value && value <= spin.Maximum)
+			if (spin != null && InRange(spin, strValue, out value))
 				spin.Value = value;
 			AddLoadSummary(strKey, ctl.Text);
 		}
@@ -181,11 +189,7 @@ namespace BradeVel.BaseClasses.EditDriver
 				return 1;
 			}
 			foreach (string strKey in new ArrayList(m_Event.Values))
-			{
-				string strDefault;
-				m_api.GetDefaultProperty(strKey, out strDefault);
-				m_api[strKey] = strDefault;
-			}
+				SetDefault(strKey);
 			UpdateData(false);
 			return 0;
 		}
@@ -201,7 +205,7 @@ namespace BradeVel.BaseClasses.EditDriver
 		{
 			NumericUpDown spin = (NumericUpDown)sender;
 			decimal value;
-			if (decimal.TryParse(spin.Text, out value) && spin.Minimum <= value && value <= spin.Maximum)
+			if (InRange(spin, spin.Text, out value))
 				return true;
 			ShowRangeError(string.Format(GetRangeFormat(), spin.Minimum, spin.Maximum));
 			if (m_Event[sender] != null)
