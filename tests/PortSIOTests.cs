@@ -45,19 +45,17 @@ namespace BradeVel.Drivers.MOD_SLAV.Tests
 		[Fact]
 		public void AStoredMinimumDelayLoadsCheckedAndAStepAfterTheLoadUnchecksIt()
 		{
-			DriverProperty stored = new DriverProperty();
-			DriverAPIs api = stored.DriverAPIs(1);
-			api["[sio],speed"] = "0096";
-			api["[sio],parity"] = "1";
-			api["[sio],txwait"] = "4";
-			PortSIOControl loaded = Ui.Show((PortSIOControl)stored.NewGUI(1, "guiportsio"));
+			store["[sio],speed"] = "0096";
+			store["[sio],parity"] = "1";
+			store["[sio],txwait"] = "4";
+			PortSIOControl loaded = Ui.Show((PortSIOControl)driver.NewGUI(1, "guiportsio"));
 			loaded.UpdateData(false);
 			CheckBox box = (CheckBox)loaded.ControlGet("chTxWaitDef");
 			NumericUpDown delay = (NumericUpDown)loaded.ControlGet("udTxWait_L");
 			Assert.True(box.Checked);
 			Assert.Equal(4m, delay.Value);
 			loaded.UpdateData(true);
-			Assert.Equal("1", api["[sio],DefTxVal"]);
+			Assert.Equal("1", store["[sio],DefTxVal"]);
 			delay.UpButton();
 			Assert.False(box.Checked);
 		}
