@@ -216,9 +216,9 @@ namespace BradeVel.Drivers.MOD_SLAV
         private void SetTxWaitValue( bool bSave )
         {
             NumericUpDown udTxWait = (NumericUpDown)this.ControlGet( "udTxWait" );
-            // Only text of at most three characters is converted. Longer text such as "1000"
-            // reverts to the last accepted value, and on save so do 256 to 999.
-            if( udTxWait.Text.Length <= 3 ){
+            // Only text of one to three characters is converted. Empty text and longer text such
+            // as "1000" revert to the last accepted value, and on save so do 256 to 999.
+            if( 0 < udTxWait.Text.Length && udTxWait.Text.Length <= 3 ){
                 UInt32 u_TxWaitValue = (UInt32)Convert.ToUInt32(udTxWait.Text);
                 if( bSave && ( u_TxWaitValue < 0 || 255.0 < u_TxWaitValue ) ) {
                     udTxWait.Text  = decTxWaitOldVal.ToString( );
@@ -251,8 +251,12 @@ namespace BradeVel.Drivers.MOD_SLAV
         private void udSlaveAddr_ValueChanged_1(object sender, System.EventArgs e)
         {
             // The old value is read from Text and compared with Value to skip 248 to 254. A step
-            // up from 247 lands on 255, and a step down from 255 lands on 247.
-            UInt32 sv = UInt32.Parse( this.udSlaveAddr.Text );
+            // up from 247 lands on 255, and a step down from 255 lands on 247. With no number in
+            // Text, as after the field is cleared, nothing is skipped and the leave check applies.
+            UInt32 sv;
+            if( !UInt32.TryParse( this.udSlaveAddr.Text, out sv ) ){
+                return;
+            }
 	        // Consider except range (between 247 and 255)
 	        if ( SLAVE_SPIN_RANGE_MAX <= sv && sv < SLAVE_SPIN_RANGE_EXCEPT && this.udSlaveAddr.Value > sv ){
         		this.udSlaveAddr.Value = 255;

@@ -44,6 +44,14 @@ namespace BradeVel.Drivers.MOD_SLAV.Tests
 		}
 
 		[Fact]
+		public void AnArrowOnAClearedSlaveAddressSteps()
+		{
+			Ui.Type(slave, "");
+			slave.DownButton();
+			Assert.Equal(16m, slave.Value);
+		}
+
+		[Fact]
 		public void LeavingTheSlaveAddressRejects250AndKeeps255()
 		{
 			slave.Text = "250";
@@ -57,9 +65,13 @@ namespace BradeVel.Drivers.MOD_SLAV.Tests
 		}
 
 		[Fact]
-		public void ASendDelayOfMoreThanThreeDigitsOrAbove255RevertsOnSave()
+		public void ASendDelayThatIsEmptyOrOfMoreThanThreeDigitsOrAbove255RevertsOnSave()
 		{
 			NumericUpDown delay = (NumericUpDown)page.ControlGet("udTxWait");
+			Ui.Type(delay, "");
+			Assert.Equal(0u, page.UpdateData(true));
+			Assert.Equal("12", store["[lan],txwait"]);
+
 			delay.Text = "1000";
 			page.UpdateData(true);
 			Assert.Equal("12", store["[lan],txwait"]);

@@ -16,6 +16,14 @@ namespace BradeVel.Drivers.MOD_SLAV.Tests
 			return page;
 		}
 
+		/// <summary>Puts text into a spin's edit box as typing does; Mono's spin drops the first text
+		/// set through its own Text after the program has written its value.</summary>
+		public static void Type(NumericUpDown spin, string text)
+		{
+			foreach (Control box in spin.Controls)
+				if (box is TextBox) box.Text = text;
+		}
+
 		/// <summary>Answers the message box that an action opens and gives its caption and text (null
 		/// when none opened).</summary>
 		public static string Answer(DialogResult answer, Action action)
