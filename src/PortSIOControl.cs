@@ -446,8 +446,12 @@ namespace BradeVel.Drivers.MOD_SLAV
             if(0 == decTxWaitValue)
                 decTxWaitValue = (decimal)txwaitval;
             
-			// The field text must parse as an unsigned number at this point.
-			ulong tval = ulong.Parse(this.udTxWait_L.Text);
+			// Text that is no number, such as a cleared field, counts as 0 and is raised below.
+			ulong tval;
+			ulong.TryParse(this.udTxWait_L.Text, out tval);
+			// The raise below and loading the stored delay are the program's own writes, not
+			// manual edits; a change after them counts as one again.
+			bchTxWaitDef_ctl = false;
             // A manual delay below the computed minimum is raised to the minimum.
             if( tval < txwaitval )
             {
@@ -467,8 +471,6 @@ namespace BradeVel.Drivers.MOD_SLAV
             // and decTxWaitValue must follow it.
             decTxWaitValue = udTxWait_L.Value;
 
-			// Loading the stored delay is the program's own write, not a manual edit; a change after
-			// it counts as one again.
 			bchTxWaitDef_ctl = false;
 			DDX_Text(bSave, udTxWait_L, "[sio],txwait");
 			bchTxWaitDef_ctl = true;

@@ -42,18 +42,21 @@ namespace BradeVel.Drivers.MOD_SLAV.Tests
 			Assert.Equal(15m, Get<NumericUpDown>("udTxWait_L").Value);
 		}
 
-		[Fact]
-		public void AStoredMinimumDelayLoadsCheckedAndAStepAfterTheLoadUnchecksIt()
+		[Theory]
+		[InlineData("0096", "1", 4)]
+		// A speed code not in the list counts as 19200, and the load raises the field to its minimum.
+		[InlineData("0012", "2", 3)]
+		public void AStoredMinimumDelayLoadsCheckedAndAStepAfterTheLoadUnchecksIt(string speed, string parity, int txwait)
 		{
-			store["[sio],speed"] = "0096";
-			store["[sio],parity"] = "1";
-			store["[sio],txwait"] = "4";
+			store["[sio],speed"] = speed;
+			store["[sio],parity"] = parity;
+			store["[sio],txwait"] = txwait.ToString();
 			PortSIOControl loaded = Ui.Show((PortSIOControl)driver.NewGUI(1, "guiportsio"));
 			loaded.UpdateData(false);
 			CheckBox box = (CheckBox)loaded.ControlGet("chTxWaitDef");
 			NumericUpDown delay = (NumericUpDown)loaded.ControlGet("udTxWait_L");
 			Assert.True(box.Checked);
-			Assert.Equal(4m, delay.Value);
+			Assert.Equal(txwait, delay.Value);
 			loaded.UpdateData(true);
 			Assert.Equal("1", store["[sio],DefTxVal"]);
 			delay.UpButton();
@@ -68,6 +71,11 @@ namespace BradeVel.Drivers.MOD_SLAV.Tests
 			page.UpdateData(true);
 			Assert.Equal("3", store["[sio],txwait"]);
 			Assert.Equal("0", store["[sio],DefTxVal"]);
+
+			Get<NumericUpDown>("udTxWait_L").Value = 9;
+			Ui.Type(Get<NumericUpDown>("udTxWait_L"), "");
+			page.UpdateData(true);
+			Assert.Equal("3", store["[sio],txwait"]);
 		}
 
 		[Fact]
