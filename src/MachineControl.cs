@@ -786,7 +786,7 @@ namespace BradeVel.Drivers.MOD_SLAV
 		private void SetUserOption(Boolean bSave)
 		{
 			// SIO専用のオプション設定
-			if(m_bSioGui && !m_bUserOptionDisplay && m_api[String.Format("[node],{0}", MOD_SLAV_SIO_1TO1_CONNECT_OPTION)].ToString() == "1")
+			if(m_bSioGui && !m_bUserOptionDisplay && Convert.ToString(m_api[String.Format("[node],{0}", MOD_SLAV_SIO_1TO1_CONNECT_OPTION)]) == "1")
 			{
 				m_bUserOptionDisplay = true;
 				ShowOptionSetting();
@@ -917,6 +917,7 @@ namespace BradeVel.Drivers.MOD_SLAV
 			                MessageBoxIcon.Question,
 			                MessageBoxDefaultButton.Button2))
 			{
+				m_bDefault = false;
 				return;
 			}
 

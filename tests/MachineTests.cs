@@ -78,6 +78,14 @@ namespace BradeVel.Drivers.MOD_SLAV.Tests
 		}
 
 		[Fact]
+		public void WithNoStoredOneToOneOptionTheSerialPageLoadsWithoutIt()
+		{
+			store["[node],1To1Connect"] = null;
+			MachineControl page = Open("guiportsio", "guimachinesio");
+			Assert.False(Get<GroupBox>(page, "grUserOption").Visible);
+		}
+
+		[Fact]
 		public void DefaultOkRestoresTheDefaultsAndTheNextSaveStillAsks()
 		{
 			store["[node],model"] = "22";
