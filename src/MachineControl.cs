@@ -670,10 +670,6 @@ namespace BradeVel.Drivers.MOD_SLAV
 		}
 		private void DispWarningMsg(Object sender, UInt32 uiValue)
 		{
-			String			rs = string.Format("{0}.String", GetType().Namespace);
-			ResourceManager	rm = new ResourceManager(rs, Assembly.GetExecutingAssembly());
-			UInt32			uiMin = uiValue - (uiValue % 0x10);
-			if (uiMin == 0) uiMin = 1;
 			MessageBox.Show(this,
 							m_rmString.GetString("MsgRange1"),
 							m_rmString.GetString("TitleRange"),

@@ -31,13 +31,6 @@ namespace BradeVel.Drivers.MOD_SLAV
             InitializeComponent();
 
             #region Translate dialog resource
-            string strResourceName;
-            System.Resources.ResourceManager m_Rm;
-
-            strResourceName = string.Format( "{0}.String", GetType( ).Namespace );
-            m_Rm = new System.Resources.ResourceManager
-                ( strResourceName, System.Reflection.Assembly.GetExecutingAssembly( ) );
-
             string tag = string.Format("[lan],{0}", "SlvAddr");
         	// Uses the same "[lan],SlvAddr" tag as SetSlaveAddress, so the label text is the title
         	// for that value.

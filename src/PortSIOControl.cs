@@ -47,9 +47,6 @@ namespace BradeVel.Drivers.MOD_SLAV
 			// コンポーネント初期化をサポートするために、この呼び出しが必要です。
 			InitializeComponent();
 
-			System.String rm = string.Format("{0}.String", GetType().Namespace);
-			System.Resources.ResourceManager _rm = new System.Resources.ResourceManager(rm, System.Reflection.Assembly.GetExecutingAssembly());
-
 			// 表示文字列登録
 			m_TitleTbl["[sio],DefTxVal"] = chTxWaitDef.Text;
 			m_TitleTbl["[sio],SlvAddr"] = lbSlaveAddr.Text;
