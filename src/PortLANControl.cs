@@ -11,12 +11,12 @@ namespace BradeVel.Drivers.MOD_SLAV
     	/// <summary>
     	/// Slave address spin range and the allowed exceptional value.
     	/// </summary>
-    	static readonly decimal SLAVE_SPIN_RANGE_MIN    = (decimal)1;
+    	static readonly decimal SLAVE_SPIN_RANGE_MIN    = 1;
     	/// <summary>
     	/// Valid slave addresses are 1 to 247, plus the single value 255.
     	/// </summary>
-    	static readonly decimal SLAVE_SPIN_RANGE_MAX    = (decimal)247;
-    	static readonly decimal SLAVE_SPIN_RANGE_EXCEPT = (decimal)255;
+    	static readonly decimal SLAVE_SPIN_RANGE_MAX    = 247;
+    	static readonly decimal SLAVE_SPIN_RANGE_EXCEPT = 255;
     	/// <summary>
     	/// Spin's before value.
     	/// </summary>
@@ -196,14 +196,14 @@ namespace BradeVel.Drivers.MOD_SLAV
         private void SetSlaveAddress(bool bSave)
         {
         	string tag = string.Format("[lan],{0}", "SlvAddr");
-            this.DDX_Text( bSave, (Control)this.udSlaveAddr, tag );
+            this.DDX_Text( bSave, this.udSlaveAddr, tag );
         }
         
         private void SetMyPortNo(bool bSave)
         {
             NumericUpDown udMyPort = (NumericUpDown)this.ControlGet( "udMyPort" );
         	string tag = string.Format("[lan],{0}", "myport");
-            this.DDX_Text( bSave, (Control)udMyPort, tag );
+            this.DDX_Text( bSave, udMyPort, tag );
         }
 
         private void SetTxWaitValue( bool bSave )
@@ -212,7 +212,7 @@ namespace BradeVel.Drivers.MOD_SLAV
             // Only text of one to three characters is converted. Empty text and longer text such
             // as "1000" revert to the last accepted value, and on save so do 256 to 999.
             if( 0 < udTxWait.Text.Length && udTxWait.Text.Length <= 3 ){
-                UInt32 u_TxWaitValue = (UInt32)Convert.ToUInt32(udTxWait.Text);
+                UInt32 u_TxWaitValue = Convert.ToUInt32(udTxWait.Text);
                 if( bSave && ( u_TxWaitValue < 0 || 255.0 < u_TxWaitValue ) ) {
                     udTxWait.Text  = decTxWaitOldVal.ToString( );
                     udTxWait.Value = decTxWaitOldVal;
@@ -222,7 +222,7 @@ namespace BradeVel.Drivers.MOD_SLAV
 	            udTxWait.Value = decTxWaitOldVal;
             }
             string tag = string.Format("[lan],{0}", "txwait");
-            this.DDX_Text( bSave, (Control)udTxWait, tag);
+            this.DDX_Text( bSave, udTxWait, tag);
             // The first revert, before any value has been accepted, gives 0.
             decTxWaitOldVal = udTxWait.Value;
         }

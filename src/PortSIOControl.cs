@@ -441,7 +441,7 @@ namespace BradeVel.Drivers.MOD_SLAV
 			}
             
             if(0 == decTxWaitValue)
-                decTxWaitValue = (decimal)txwaitval;
+                decTxWaitValue = txwaitval;
             
 			// Text that is no number, such as a cleared field, counts as 0 and is raised below.
 			ulong tval;
@@ -453,7 +453,7 @@ namespace BradeVel.Drivers.MOD_SLAV
             if( tval < txwaitval )
             {
                 udTxWait_L.Text = txwaitval.ToString();
-                udTxWait_L.Value = (decimal)txwaitval;
+                udTxWait_L.Value = txwaitval;
             }
 
 			// A computed minimum above the field's limit of 255 is not applied; the last accepted
@@ -515,14 +515,14 @@ namespace BradeVel.Drivers.MOD_SLAV
                     txwaitval++;
                 }
 
-                if (decTxWaitValue != (decimal)txwaitval)
+                if (decTxWaitValue != txwaitval)
                 {
                     // Clearing this makes the next ValueChanged from the assignment below count as
                     // a program change, so it does not uncheck the default box.
                     bchTxWaitDef_ctl = false;
 
                     this.udTxWait_L.Text = txwaitval.ToString();
-                    this.udTxWait_L.Value = (decimal)txwaitval;
+                    this.udTxWait_L.Value = txwaitval;
                     
                     decTxWaitValue = udTxWait_L.Value;    
                 }
@@ -552,37 +552,37 @@ namespace BradeVel.Drivers.MOD_SLAV
 			switch (cbSpeed.SelectedIndex)
 			{
 			case 0:
-				ulBaudrate = (ulong)2400;
+				ulBaudrate = 2400;
 				break;
 
 			case 1:
-				ulBaudrate = (ulong)4800;
+				ulBaudrate = 4800;
 				break;
 
 			case 2:
-				ulBaudrate = (ulong)9600;
+				ulBaudrate = 9600;
 				break;
 
 			case 3:
-				ulBaudrate = (ulong)19200;
+				ulBaudrate = 19200;
 				break;
 
 			case 4:
-				ulBaudrate = (ulong)38400;
+				ulBaudrate = 38400;
 				break;
 
 			case 5:
-				ulBaudrate = (ulong)57600;
+				ulBaudrate = 57600;
 				break;
 
 			case 6:
-				ulBaudrate = (ulong)115200;
+				ulBaudrate = 115200;
 				break;
 
 			default:
 				// Any index outside 0..6, including -1 for no selection, falls back to 19200. This
 				// keeps the divisor in the delay formula from being zero.
-				ulBaudrate = (ulong)19200;	// 古い構成でも起動できるように
+				ulBaudrate = 19200;	// 古い構成でも起動できるように
 				break;
 			}
 		}
