@@ -252,11 +252,11 @@ namespace BradeVel.Drivers.MOD_SLAV
             }
 	        // Consider except range (between 247 and 255)
 	        if ( SLAVE_SPIN_RANGE_MAX <= sv && sv < SLAVE_SPIN_RANGE_EXCEPT && this.udSlaveAddr.Value > sv ){
-        		this.udSlaveAddr.Value = 255;
+        		this.udSlaveAddr.Value = SLAVE_SPIN_RANGE_EXCEPT;
         		return;
         	}
         	if( SLAVE_SPIN_RANGE_MAX < sv && sv <= SLAVE_SPIN_RANGE_EXCEPT && this.udSlaveAddr.Value < sv ){
-        		this.udSlaveAddr.Value = 247;
+        		this.udSlaveAddr.Value = SLAVE_SPIN_RANGE_MAX;
         	}
         	return;
         }
