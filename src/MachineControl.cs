@@ -301,7 +301,7 @@ namespace BradeVel.Drivers.MOD_SLAV
 			this.cbDWord.TabIndex = ((int)(resources.GetObject("cbDWord.TabIndex")));
 			this.cbDWord.Text = resources.GetString("cbDWord.Text");
 			this.cbDWord.Visible = ((bool)(resources.GetObject("cbDWord.Visible")));
-			this.cbDWord.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MachineForm_KeyDown);
+			this.cbDWord.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbDWord_KeyDown);
 			// 
 			// lbDWord
 			// 
@@ -956,7 +956,7 @@ namespace BradeVel.Drivers.MOD_SLAV
 			}
 		}
 
-		private void MachineForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void cbDWord_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// Shift+X pressed in the double-word combo reveals the option group in SIO mode.
 			if(m_bSioGui && !m_bUserOptionDisplay && (Control.ModifierKeys & Keys.Shift) != 0 && e.KeyCode == Keys.X)

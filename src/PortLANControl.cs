@@ -136,7 +136,7 @@ namespace BradeVel.Drivers.MOD_SLAV
 			0,
 			0});
         	this.udSlaveAddr.Visible = ((bool)(resources.GetObject("udSlaveAddr.Visible")));
-        	this.udSlaveAddr.ValueChanged += new System.EventHandler(this.udSlaveAddr_ValueChanged_1);
+        	this.udSlaveAddr.ValueChanged += new System.EventHandler(this.udSlaveAddr_ValueChanged);
         	// 
         	// lbSlaveAddr
         	// 
@@ -241,7 +241,7 @@ namespace BradeVel.Drivers.MOD_SLAV
         	return strDefault;
         }
         
-        private void udSlaveAddr_ValueChanged_1(object sender, System.EventArgs e)
+        private void udSlaveAddr_ValueChanged(object sender, System.EventArgs e)
         {
             // The old value is read from Text and compared with Value to skip 248 to 254. A step
             // up from 247 lands on 255, and a step down from 255 lands on 247. With no number in

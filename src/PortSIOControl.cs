@@ -494,7 +494,7 @@ namespace BradeVel.Drivers.MOD_SLAV
 		}
 
 		//////////////////////////////////////////////////////////////////////////////////////////
-		// 関  数  名  PortSIOControl::AccoutingTxWait
+		// 関  数  名  PortSIOControl::AccountingTxWait
 		// 機      能  通信時間設定
 		// 引      数  なし
 		// 戻  り  値  なし
